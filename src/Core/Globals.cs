@@ -9,7 +9,8 @@ namespace Core
     {
         //string[] items is for the fragment lists later used in MainActivity (setting up the email/region spinner)
         public static string[] items = new string[] { };
-        public static string webServerIPAddress = "203.0.113.10";
+        //FM_SERVER_IP (host[:port]) points the app at the web service; on a device an AndroidEnvironment file sets it
+        public static string webServerIPAddress = System.Environment.GetEnvironmentVariable("FM_SERVER_IP") ?? "203.0.113.10";
         //shouldn't matter what final directory is, just for organization
         //make sure you run the service on the root EXCEPT for the Service1.asmx
         public static string webServerName = "Facility_Messenger_Service/FM_Service1.asmx";

@@ -1,3 +1,5 @@
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("Facility_Messenger.Resource", IsApplication=true)]
+
 #pragma warning disable 1591
 
 namespace Facility_Messenger {
@@ -189,6 +191,11 @@ public class Resource {
         public const int common_google_signin_btn_text_light_normal = 2130837526;
         public const int common_google_signin_btn_text_light_normal_background = 2130837527;
         public const int FM1_Icon_White = 2130837528;
+        public const int FM1_Icon = 2130837545;
+        public const int FM1_Icon_CPM = 2130837546;
+        public const int FM1_Icon_Forge = 2130837547;
+        public const int FM1_Icon_Misc = 2130837548;
+        public const int FM1_Icon_Support = 2130837549;
         public const int googleg_disabled_color_18 = 2130837529;
         public const int googleg_standard_color_18 = 2130837530;
         public const int lightning_48x48 = 2130837531;
@@ -285,6 +292,16 @@ public class Resource {
         public const int txtWebIPAddress = 2131361824;
         public const int txtWebService = 2131361823;
         public const int wide = 2131361802;
+        public const int AssignButt = 2131361855;
+        public const int btnSave = 2131361856;
+        public const int dateText = 2131361857;
+        public const int descText = 2131361858;
+        public const int DownButt = 2131361859;
+        public const int equipID = 2131361860;
+        public const int image = 2131361861;
+        public const int mType = 2131361862;
+        public const int nameText = 2131361863;
+        public const int viewpager = 2131361864;
         
         static Id() {
             Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -342,6 +359,8 @@ public class Resource {
         public const int notification_template_part_time = 2130903061;
         public const int openMenu = 2130903062;
         public const int supportLayout = 2130903063;
+        public const int EquipLookup = 2130903064;
+        public const int rowview = 2130903065;
 
         static Layout() {
             Android.Runtime.ResourceIdManager.UpdateIdValues();
