@@ -67,7 +67,7 @@ namespace Android.Net
 
 namespace Android.Media
 {
-    public enum RingtoneType { Ringtone = 1, Notification = 2, Alarm = 4 }
+    public enum RingtoneType { Notification = 2 }
 
     public static class RingtoneManager
     {
@@ -98,7 +98,7 @@ namespace Android.Util
 namespace Android.Content
 {
     [Flags]
-    public enum ActivityFlags { ClearTop = 0x4000000, NewTask = 0x10000000 }
+    public enum ActivityFlags { ClearTop = 0x4000000 }
 
     public class Context : Java.Lang.Object
     {
@@ -153,7 +153,6 @@ namespace Android.App
         internal void Create() => OnCreate(null);
         public void SetContentView(int layoutResID) => Content = LayoutInflater.Inflate(layoutResID, null, false);
         public T FindViewById<T>(int id) where T : View => Content?.FindViewById<T>(id);
-        public void Finish() => Device.Finish(this);
     }
 
     public class Service : Context { }
@@ -163,7 +162,7 @@ namespace Android.App
     public enum ActionBarNavigationMode { Standard = 0, List = 1, Tabs = 2 }
 
     [Flags]
-    public enum ActionBarDisplayOptions { UseLogo = 1, ShowHome = 2, HomeAsUp = 4, ShowTitle = 8, ShowCustom = 16 }
+    public enum ActionBarDisplayOptions { UseLogo = 1, ShowHome = 2, ShowTitle = 8 }
 
     public class ActionBar : Java.Lang.Object
     {
@@ -178,10 +177,9 @@ namespace Android.App
         {
             public int Position { get; internal set; } = -1;
             public string Text { get; private set; }
-            public int Icon { get; private set; }
             internal ITabListener Listener;
             public Tab SetText(string text) { Text = text; return this; }
-            public Tab SetIcon(int resId) { Device.DrawableName(resId); Icon = resId; return this; }
+            public Tab SetIcon(int resId) { Device.DrawableName(resId); return this; }
             public Tab SetTabListener(ITabListener listener) { Listener = listener; return this; }
         }
 
@@ -218,7 +216,7 @@ namespace Android.App
     }
 
     [Flags]
-    public enum PendingIntentFlags { OneShot = 0x40000000, UpdateCurrent = 0x8000000 }
+    public enum PendingIntentFlags { OneShot = 0x40000000 }
 
     public class PendingIntent : Java.Lang.Object
     {
@@ -235,7 +233,7 @@ namespace Android.App
         public PendingIntent ContentIntent;
     }
 
-    public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4 }
+    public enum NotificationImportance { Default = 3, High = 4 }
 
     public class NotificationChannel : Java.Lang.Object
     {
@@ -251,7 +249,7 @@ namespace Android.App
 
 namespace Android.Views
 {
-    public enum WindowFeatures { ActionBar = 8, NoTitle = 1 }
+    public enum WindowFeatures { ActionBar = 8 }
 
     public class Window : Java.Lang.Object
     {

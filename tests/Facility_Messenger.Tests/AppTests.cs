@@ -44,8 +44,6 @@ namespace Facility_Messenger.Tests
             Device.Start(typeof(MainActivity).Assembly);
         }
 
-        static T Shown<T>(string id) where T : View => Device.Find<T>(id);
-
         // the row of that equipment, as the list's adapter makes it
         static View Row(string list, string equip)
         {
@@ -71,7 +69,7 @@ namespace Facility_Messenger.Tests
 
             Device.Command("tab 2");
             Assert.Equal(2, Device.Top.FindViewById<ViewPager>(Resource.Id.viewpager).CurrentItem);
-            Shown<EditText>("txtUserName");
+            Device.Find<EditText>("txtUserName");
 
             Device.Command("swipe 3");
             Assert.Equal("Misc", bar.SelectedTab.Text);
@@ -105,20 +103,20 @@ namespace Facility_Messenger.Tests
         {
             Pick("cpmListView", "Press 1");
             Assert.IsType<DownDetail.DownDetailView>(Device.Top);
-            Assert.Equal("Press 1", Shown<TextView>("equipID").Text);
-            Assert.Equal("Electrical", Shown<TextView>("mType").Text);
-            Assert.Equal("Drive fault", Shown<TextView>("descText").Text);
-            Assert.False(Shown<Button>("DownButt").Enabled);
-            Assert.False(Shown<Button>("AssignButt").Enabled);
+            Assert.Equal("Press 1", Device.Find<TextView>("equipID").Text);
+            Assert.Equal("Electrical", Device.Find<TextView>("mType").Text);
+            Assert.Equal("Drive fault", Device.Find<TextView>("descText").Text);
+            Assert.False(Device.Find<Button>("DownButt").Enabled);
+            Assert.False(Device.Find<Button>("AssignButt").Enabled);
 
             Device.Command("back");
             Pick("cpmListView", "Conveyor 1");
-            Assert.Equal("Mechanical", Shown<TextView>("mType").Text);
-            Assert.True(Shown<Button>("DownButt").Enabled);
+            Assert.Equal("Mechanical", Device.Find<TextView>("mType").Text);
+            Assert.True(Device.Find<Button>("DownButt").Enabled);
 
             Device.StartActivity(new Intent(Device.Application, typeof(DownDetail.DownDetailView)).PutExtra("FOnCall", "Unassigned"));
-            Assert.Equal("Data not available", Shown<TextView>("equipID").Text);
-            Assert.Equal("Data not available", Shown<TextView>("descText").Text);
+            Assert.Equal("Data not available", Device.Find<TextView>("equipID").Text);
+            Assert.Equal("Data not available", Device.Find<TextView>("descText").Text);
         }
 
         [Fact]
@@ -154,7 +152,7 @@ namespace Facility_Messenger.Tests
             Device.Command("tap btnSave");
             Device.Command("tab 0");
             Pick("cpmListView", "Press 1");
-            Assert.True(Shown<Button>("AssignButt").Enabled);
+            Assert.True(Device.Find<Button>("AssignButt").Enabled);
 
             Device.Command("back");
             Device.Command("tab 2");
@@ -162,11 +160,11 @@ namespace Facility_Messenger.Tests
             Device.Command("tap btnSave");
             Device.Command("tab 0");
             Pick("cpmListView", "Press 1");
-            Assert.False(Shown<Button>("AssignButt").Enabled);
+            Assert.False(Device.Find<Button>("AssignButt").Enabled);
 
             Device.Start(typeof(MainActivity).Assembly);
             Device.Command("tab 2");
-            Assert.Equal("tempuser", Shown<EditText>("txtUserName").Text);
+            Assert.Equal("tempuser", Device.Find<EditText>("txtUserName").Text);
         }
 
         [Fact]
@@ -184,7 +182,7 @@ namespace Facility_Messenger.Tests
             Globals.subscribeDev = true;
             Device.Start(typeof(MainActivity).Assembly);
             Device.Command("tab 3");
-            Assert.True(Shown<CheckBox>("checkBoxDev").Checked);
+            Assert.True(Device.Find<CheckBox>("checkBoxDev").Checked);
             Globals.subscribeDev = false;
         }
 
