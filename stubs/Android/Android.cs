@@ -228,7 +228,6 @@ namespace Android.App
     public class Notification : Java.Lang.Object
     {
         public string ChannelId, Title, Ticker;
-        public int SmallIcon;
         public bool AutoCancel;
         public PendingIntent ContentIntent;
     }
@@ -412,7 +411,7 @@ namespace Android.Support.V4.App
             public Builder SetContentIntent(PendingIntent intent) { notification.ContentIntent = intent; return this; }
             public Builder SetVibrate(long[] pattern) => this;
             public Builder SetSound(Net.Uri sound) => this;
-            public Builder SetSmallIcon(int icon) { Device.DrawableName(icon); notification.SmallIcon = icon; return this; }
+            public Builder SetSmallIcon(int icon) { Device.DrawableName(icon); return this; }
             public Builder SetTicker(string tickerText) { notification.Ticker = tickerText; return this; }
             public Builder SetAutoCancel(bool autoCancel) { notification.AutoCancel = autoCancel; return this; }
             public Builder SetContentTitle(string title) { notification.Title = title; return this; }
