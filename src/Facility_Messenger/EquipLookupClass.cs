@@ -32,7 +32,7 @@ namespace Facility_Messenger
 
         public class EquipmentLookup : FragmentActivity, ActionBar.ITabListener
         {
-            public string vartestr;
+            public string varMyData;
             ActionBar ab;
             ViewPager vp;
             Android.Support.V4.App.FragmentManager fm;
@@ -41,7 +41,7 @@ namespace Facility_Messenger
             {
                 base.OnCreate(bundle);
                 Window.RequestFeature(WindowFeatures.ActionBar);
-                vartestr = Intent.GetStringExtra("MyData") ?? "Data not available";
+                varMyData = Intent.GetStringExtra("MyData") ?? "Data not available";
                 SetContentView(Resource.Layout.EquipLookup);
 
                 //Enable the tab display in the action bar

@@ -22,7 +22,7 @@ namespace Facility_Messenger
 
             if (Intent.GetStringExtra("MyData") != null)
             {
-                Toast.MakeText(this, vartestr, ToastLength.Long).Show();
+                Toast.MakeText(this, varMyData, ToastLength.Long).Show();
             }
         }
     }
