@@ -83,9 +83,9 @@ namespace Facility_Messenger
                     //the equipment up and send a string to the MainActivity
                     webServ.Url = webServerConnectionString;
                     webServ.addUp(varEquip, varFType);
-                    var activity2 = new Intent(this, typeof(MainActivity));
-                    activity2.PutExtra("MyData", varEquip + " is UP!");
-                    StartActivity(activity2);
+                    var intent = new Intent(this, typeof(MainActivity));
+                    intent.PutExtra("MyData", varEquip + " is UP!");
+                    StartActivity(intent);
                 };
 
                 buttonA.Click += (s, e) =>
@@ -94,10 +94,10 @@ namespace Facility_Messenger
                     //to the logged in user and send a string to the  MainActivity
                     webServ.Url = webServerConnectionString;
                     webServ.addCall(varEquip, userContent, varFType);
-                    var activity2 = new Intent(this, typeof(MainActivity));
-                    activity2.PutExtra("MyData", userContent + " is Assigned!");
+                    var intent = new Intent(this, typeof(MainActivity));
+                    intent.PutExtra("MyData", userContent + " is Assigned!");
 
-                    StartActivity(activity2);
+                    StartActivity(intent);
                 };
             }
         }
