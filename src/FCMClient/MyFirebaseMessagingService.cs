@@ -96,7 +96,7 @@ namespace FCMClient
                 .SetAutoCancel(true)
                 .SetContentTitle(topic + " " + body)
                 .SetLights(3, 1000, 1000)
-                .SetPriority(2);
+                .SetPriority(NotificationCompat.PriorityMax);
 
                 //create notification, show it
                 var notificationManager = NotificationManagerCompat.From(this);

@@ -404,6 +404,8 @@ namespace Android.Support.V4.App
 
     public class NotificationCompat
     {
+        public const int PriorityMax = 2;
+
         public class Builder : Java.Lang.Object
         {
             readonly Notification notification = new Notification();
