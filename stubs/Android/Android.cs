@@ -34,10 +34,7 @@ namespace Android.Runtime
 
 namespace Android.Text.Method
 {
-    public class SingleLineTransformationMethod
-    {
-        public string GetTransformation(string source) => source?.Replace('\n', ' ');
-    }
+    public class SingleLineTransformationMethod { }
 }
 
 namespace Android.OS
@@ -57,12 +54,7 @@ namespace Android.OS
 
 namespace Android.Net
 {
-    public class Uri : Java.Lang.Object
-    {
-        string text;
-        public static Uri Parse(string text) => new Uri { text = text };
-        public override string ToString() => text;
-    }
+    public class Uri : Java.Lang.Object { }
 }
 
 namespace Android.Media
@@ -71,7 +63,7 @@ namespace Android.Media
 
     public static class RingtoneManager
     {
-        public static Net.Uri GetDefaultUri(RingtoneType type) => Net.Uri.Parse("content://settings/system/" + type.ToString().ToLower() + "_sound");
+        public static Net.Uri GetDefaultUri(RingtoneType type) => new Net.Uri();
     }
 }
 
@@ -187,8 +179,7 @@ namespace Android.App
         public Tab SelectedTab { get; private set; }
         public ActionBarDisplayOptions DisplayOptions { get; set; }
         public ActionBarNavigationMode NavigationMode { get; set; }
-        public bool ShowTitle { get; private set; }
-        public void SetDisplayShowTitleEnabled(bool show) => ShowTitle = show;
+        public void SetDisplayShowTitleEnabled(bool show) { }
         public Tab NewTab() => new Tab();
 
         public void AddTab(Tab tab)
@@ -289,14 +280,8 @@ namespace Android.Views
         readonly Context context;
         public LayoutInflater(Context context) { this.context = context; }
 
-        public View Inflate(int resource, ViewGroup root, bool attachToRoot)
-        {
-            var view = Device.Inflate(context, resource);
-            if (root == null || !attachToRoot)
-                return view;
-            root.AddView(view);
-            return root;
-        }
+        // the app always inflates with attachToRoot false: the view is returned, not added to root
+        public View Inflate(int resource, ViewGroup root, bool attachToRoot) => Device.Inflate(context, resource);
     }
 }
 
@@ -359,17 +344,15 @@ namespace Android.Widget
     {
         public class ItemClickEventArgs : EventArgs
         {
-            public ItemClickEventArgs(View view, int position, long id) { View = view; Position = position; Id = id; }
-            public View View { get; }
+            public ItemClickEventArgs(int position) { Position = position; }
             public int Position { get; }
-            public long Id { get; }
         }
 
         public event EventHandler<ItemClickEventArgs> ItemClick;
 
         public bool PerformItemClick(View view, int position, long id)
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(view, position, id));
+            ItemClick?.Invoke(this, new ItemClickEventArgs(position));
             return ItemClick != null;
         }
     }

@@ -166,7 +166,7 @@ namespace StandIn
                 case "pick":
                     var list = Find<ListView>(words[1]);
                     int row = int.Parse(words[2]);
-                    list.PerformItemClick(list.Adapter.GetView(row, null, list), row, list.Adapter.GetItemId(row));
+                    list.PerformItemClick(null, row, list.Adapter.GetItemId(row));
                     break;
                 case "back":
                     Finish(Top);
